@@ -1,0 +1,13 @@
+using System;
+
+namespace UnityEngine.GameGrowth
+{
+    /// <summary>
+    /// Adds only a label; all other settings come from MediationProviderConfiguration.
+    /// </summary>
+    [Serializable]
+    public class UnityMonetizationProviderConfiguration : MediationProviderConfiguration
+    {
+        public static readonly string k_UnityMonetizationLabel;
+    }
+}
