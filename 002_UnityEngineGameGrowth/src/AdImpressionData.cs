@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace UnityEngine.GameGrowth
 {
     public class AdImpressionData
@@ -26,5 +28,25 @@ namespace UnityEngine.GameGrowth
         public string placementName { get; set; }
         public string placementType { get; set; }
         public string impressionJsonData { get; set; }
+
+        /// <summary>
+        /// The adImpression event's parameters; adEcpmUsd only when it has a value.
+        /// </summary>
+        public Dictionary<string, object> ExportForEvent()
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { adCompletionStatusParamName, adCompletionStatus.ExportForEvent() },
+                { adProviderParamName, adProvider },
+                { placementIdParamName, placementId },
+                { placementNameParamName, placementName },
+                { placementTypeParamName, placementType }
+            };
+            if (adEcpmUsd.HasValue)
+            {
+                parameters.Add(adEcpmUsdParamName, adEcpmUsd.Value);
+            }
+            return parameters;
+        }
     }
 }

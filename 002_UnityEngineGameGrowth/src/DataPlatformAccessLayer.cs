@@ -1,4 +1,6 @@
 using System;
+using Newtonsoft.Json;
+using UnityEngine.Networking;
 
 namespace UnityEngine.GameGrowth
 {
@@ -30,10 +32,52 @@ namespace UnityEngine.GameGrowth
         /// </summary>
         private const string k_DataPlatformEventEntryFormat = "\"type\": \"{0}\",\"msg\":{1}";
 
+        private readonly string m_EndpointUrl;
+
+        public DataPlatformAccessLayer() : this(k_DataPlatformEndpointUrl) { }
+
+        /// <summary>
+        /// Sends the events to endpointUrl instead of the data platform's own endpoint.
+        /// </summary>
+        public DataPlatformAccessLayer(string endpointUrl)
+        {
+            m_EndpointUrl = endpointUrl;
+        }
+
         /// <summary>
         /// Returns nothing; the outcome of the request reaches the caller only through
         /// requestCompletedCallback.
         /// </summary>
-        public void SendIds(string idfa, string googleAdId, string adjustId, string ddnaUserId, string ddnaEnvironmentKey, string deviceId, string platform, string unityAnalyticsUserId, string unityProjectId, Action<IRequestCompletedData> requestCompletedCallback) { }
+        public void SendIds(string idfa, string googleAdId, string adjustId, string ddnaUserId, string ddnaEnvironmentKey, string deviceId, string platform, string unityAnalyticsUserId, string unityProjectId, Action<IRequestCompletedData> requestCompletedCallback)
+        {
+            var payload = new FederatedIdPayload
+            {
+                ts = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(),
+                idfa = idfa,
+                googleadid = googleAdId,
+                adjustid = adjustId,
+                ddnauserid = ddnaUserId,
+                ddnaenvkey = ddnaEnvironmentKey,
+                deviceid = deviceId,
+                platform = platform,
+                unityanalyticsuserid = unityAnalyticsUserId,
+                unityprojectid = unityProjectId
+            };
+            var body = "{" + string.Format(k_DataPlatformEventEntryFormat, k_SendIdMessageType, JsonConvert.SerializeObject(payload)) + "}";
+            var request = UnityWebRequest.Post(m_EndpointUrl, body, "application/json");
+            request.SendWebRequest().completed += operation =>
+            {
+                requestCompletedCallback(new RequestCompletedData
+                {
+                    responseCode = request.responseCode,
+                    error = request.error,
+                    isHttpError = request.isHttpError,
+                    isNetworkError = request.isNetworkError,
+                    responseText = request.downloadHandler.text,
+                    data = request.downloadHandler.data
+                });
+                request.Dispose();
+            };
+        }
     }
 }

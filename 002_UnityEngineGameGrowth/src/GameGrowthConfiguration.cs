@@ -9,9 +9,12 @@ namespace UnityEngine.GameGrowth
         /// </summary>
         private const string k_MainAssetPath = "Assets/GameGrowth/Launcher/GameGrowthConfiguration.asset";
 
+        [SerializeField]
+        private GameGrowthEnvironment m_Environment;
+
         /// <summary>
         /// Write-only: the environment can be set here but not read back.
         /// </summary>
-        public GameGrowthEnvironment environment { set { } }
+        public GameGrowthEnvironment environment { set { m_Environment = value; } }
     }
 }

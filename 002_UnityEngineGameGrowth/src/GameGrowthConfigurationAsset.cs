@@ -10,6 +10,6 @@ namespace UnityEngine.GameGrowth
         [SerializeField]
         private ProjectSummary m_ProjectSummary;
 
-        public ProjectSummary projectSummary { get { return null; } }
+        public ProjectSummary projectSummary { get { return m_ProjectSummary; } }
     }
 }

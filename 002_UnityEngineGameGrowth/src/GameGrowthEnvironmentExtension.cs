@@ -9,6 +9,6 @@ namespace UnityEngine.GameGrowth
         /// The instance ToString takes precedence over this extension, so environment.ToString()
         /// does not reach it; call it statically.
         /// </summary>
-        public static string ToString(this GameGrowthEnvironment environment) { return default(string); }
+        public static string ToString(this GameGrowthEnvironment environment) { return environment == GameGrowthEnvironment.Store ? k_StoreLabel : k_SandboxLabel; }
     }
 }

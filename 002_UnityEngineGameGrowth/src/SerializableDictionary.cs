@@ -14,8 +14,19 @@ namespace UnityEngine.GameGrowth
         [SerializeField]
         private List<TValue> m_Values;
 
-        public void OnBeforeSerialize() {}
+        public void OnBeforeSerialize()
+        {
+            m_Keys = new List<TKey>(Keys);
+            m_Values = new List<TValue>(Values);
+        }
 
-        public void OnAfterDeserialize() {}
+        public void OnAfterDeserialize()
+        {
+            Clear();
+            for (int i = 0; i < m_Keys.Count; i++)
+            {
+                this[m_Keys[i]] = m_Values[i];
+            }
+        }
     }
 }

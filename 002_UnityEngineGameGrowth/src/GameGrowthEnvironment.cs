@@ -1,0 +1,8 @@
+namespace UnityEngine.GameGrowth
+{
+    public enum GameGrowthEnvironment
+    {
+        Sandbox,
+        Store
+    }
+}
