@@ -13,7 +13,8 @@ using UnityEngine.Purchasing;
 var asset = new GameGrowthConfigurationAsset();
 typeof(GameGrowthConfigurationAsset).GetField("m_ProjectSummary", BindingFlags.Instance | BindingFlags.NonPublic)
     .SetValue(asset, JsonConvert.DeserializeObject<ProjectSummary>(File.ReadAllText(args[0])));
-var configuration = new GameGrowthConfiguration { environment = GameGrowthEnvironment.Sandbox };
+var environment = GameGrowthEnvironment.Sandbox;
+var configuration = new GameGrowthConfiguration { environment = environment };
 
 // Game code: read the settings back, send the ids, and ask the Facebook store.
 var summary = asset.projectSummary;
@@ -32,7 +33,7 @@ Console.WriteLine("admob: app id " + Both(providers.admob.appId));
 Console.WriteLine("facebook: app id " + providers.facebook.appId);
 PrintAdUnits("mopub", providers.mopub.adUnits);
 PrintAdUnits("unity-monetization", providers.unityMonetization.adUnits);
-Console.WriteLine("environment: " + GameGrowthEnvironmentExtension.ToString(GameGrowthEnvironment.Sandbox));
+Console.WriteLine("environment: " + GameGrowthEnvironmentExtension.ToString(environment));
 
 using (var answered = new ManualResetEventSlim())
 {
